@@ -64,7 +64,7 @@ namespace BotRestarter_1
                 running = true;
             }catch(Exception)
             {
-
+                running = false;
             }
         }
         private void StartProcess(int windowstate)
@@ -135,11 +135,12 @@ namespace BotRestarter_1
             System.Threading.Thread.Sleep(ms);
         }
         /// <summary>
-        /// Returns false when no process exists, including after StopBot has set it to null.
+        /// Returns false when no process exists, including after a failed start and after StopBot
+        /// has set it to null.
         /// </summary>
         public bool HasStopped()
         {
-            if (botProcess != null)
+            if (running && botProcess != null)
             {
                 if (botProcess.HasExited)
                 {

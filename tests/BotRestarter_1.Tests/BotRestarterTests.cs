@@ -65,10 +65,10 @@ public class BotRestarterTests : IDisposable
     }
 
     [Fact]
-    public void Timer_StartsAgainAnExitedBot()
+    public void Timer_StartsAgainAnExitedBot_PassingByOneThatNeverStarted()
     {
         string good = WriteBot("good", 0);
-        StartBots(good);
+        StartBots(good, Path.Combine(dir, "missing", "bot.sh"));
         Pump(2500);
 
         Assert.True(Starts(good).Length >= 2);
