@@ -12,6 +12,8 @@ public class BotRestarterTests : IDisposable
     readonly string dir = Path.Combine(Path.GetTempPath(), "botrestarter-" + Guid.NewGuid().ToString("N"));
     Form1 form;
 
+    public BotRestarterTests() => Directory.CreateDirectory(dir);
+
     public void Dispose()
     {
         if (form != null && form.Controls["button2"].Enabled) Click("button2");
@@ -107,7 +109,6 @@ public class BotRestarterTests : IDisposable
     [Fact]
     public void Crash_IsLoggedToErrorsTxt_AndALaterOneAppended()
     {
-        Directory.CreateDirectory(dir);
         string exe = Path.Combine(dir, "BotRestarter_1.exe");
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BotRestarter_1.exe"), exe);
         var info = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false };
@@ -125,7 +126,6 @@ public class BotRestarterTests : IDisposable
     [Fact]
     public void PrintContent_JoinsPointAndPath()
     {
-        Directory.CreateDirectory(dir);
         Assert.Equal("10 - 20 - a.txt", new TestClass(10, 20, "a.txt").PrintContent());
     }
 }
