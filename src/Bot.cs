@@ -57,13 +57,16 @@ namespace BotRestarter_1
 
         public void StartBot()
         {
-            // Any start failure is swallowed, so running stays false and callers see no exception.
+            // Any start failure is swallowed: running is cleared and the process that did not start
+            // is released, so callers see no exception and no later call uses it.
             try
             {
                 StartProcess(windowstandard);
                 running = true;
             }catch(Exception)
             {
+                botProcess?.Dispose();
+                botProcess = null;
                 running = false;
             }
         }
@@ -80,6 +83,7 @@ namespace BotRestarter_1
             if (windowstate == SW_SHOWMINNOACTIVE) startinfo.WindowStyle = ProcessWindowStyle.Minimized;
             if (windowstate == 1) startinfo.WindowStyle = ProcessWindowStyle.Normal;
      
+            botProcess?.Dispose();
             botProcess = new Process();
             botProcess.StartInfo = startinfo;
             botProcess.Start();
@@ -87,11 +91,11 @@ namespace BotRestarter_1
             // The main window handle is often not available right after Start returns, so this
             // waits 250 ms before ShowWindow uses it.
             Sleep(250);
-            ShowWindow(botProcess.MainWindowHandle, windowstate);
+            if (!botProcess.HasExited) ShowWindow(botProcess.MainWindowHandle, windowstate);
         }
         /// <summary>
         /// If Kill or Dispose throws, for example when the process already exited or was never
-        /// started, running is still cleared.
+        /// started, the process is still released and running cleared.
         /// </summary>
         public void StopBot()
         {
@@ -104,11 +108,14 @@ namespace BotRestarter_1
             }
             catch (Exception)
             {
+                botProcess?.Dispose();
+                botProcess = null;
                 running = false;
             }
         }
         public string GetTitle()
         {
+            if (botProcess == null || botProcess.HasExited) return "";
 
             // Titles longer than 255 characters are cut off, since the buffer capacity includes
             // the terminating null.
@@ -120,14 +127,17 @@ namespace BotRestarter_1
         }
         public void Show()
         {
-            ShowWindow(botProcess.MainWindowHandle, SW_SHOWMINNOACTIVE);
+            if (botProcess == null || botProcess.HasExited) return;
+            ShowWindow(botProcess.MainWindowHandle, SW_SHOWNOACTIVATE);
         }
         public void Hide()
         {
+            if (botProcess == null || botProcess.HasExited) return;
             ShowWindow(botProcess.MainWindowHandle,SW_HIDE);
         }
         public void Minimize()
         {
+            if (botProcess == null || botProcess.HasExited) return;
             ShowWindow(botProcess.MainWindowHandle, SW_SHOWMINNOACTIVE);
         }
         void Sleep(int ms)

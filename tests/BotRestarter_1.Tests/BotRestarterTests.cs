@@ -88,6 +88,12 @@ public class BotRestarterTests : IDisposable
         Assert.False(Directory.Exists("/proc/" + pid));
         Assert.True(form.Controls["button1"].Enabled);
         Assert.False(form.Controls["button3"].Enabled);
+
+        var bots = new BotManagement(1, new[] { bot }, 7);
+        bots.StartBots();
+        bots.StopBots();
+        Assert.Equal("", bots.GetStatus().Single());
+        bots.ShowAll();
     }
 
     [Fact]
