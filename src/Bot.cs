@@ -57,17 +57,15 @@ namespace BotRestarter_1
 
         public void StartBot()
         {
-            // Any start failure is swallowed: running is cleared and the process that did not start
-            // is released, so callers see no exception and no later call uses it.
+            // Any start failure is swallowed: StopBot releases the process that did not start and
+            // clears running, so callers see no exception and no later call uses it.
             try
             {
                 StartProcess(windowstandard);
                 running = true;
             }catch(Exception)
             {
-                botProcess?.Dispose();
-                botProcess = null;
-                running = false;
+                StopBot();
             }
         }
         private void StartProcess(int windowstate)
@@ -91,7 +89,7 @@ namespace BotRestarter_1
             // The main window handle is often not available right after Start returns, so this
             // waits 250 ms before ShowWindow uses it.
             Sleep(250);
-            if (!botProcess.HasExited) ShowWindow(botProcess.MainWindowHandle, windowstate);
+            ShowWindow(MainWindow, windowstate);
         }
         /// <summary>
         /// If Kill or Dispose throws, for example when the process already exited or was never
@@ -115,30 +113,31 @@ namespace BotRestarter_1
         }
         public string GetTitle()
         {
-            if (botProcess == null || botProcess.HasExited) return "";
 
             // Titles longer than 255 characters are cut off, since the buffer capacity includes
             // the terminating null.
             StringBuilder buff = new StringBuilder(256);
-            GetWindowText(botProcess.MainWindowHandle, buff, buff.Capacity);
+            GetWindowText(MainWindow, buff, buff.Capacity);
             botTitle = buff.ToString();
 
             return botTitle;
         }
         public void Show()
         {
-            if (botProcess == null || botProcess.HasExited) return;
-            ShowWindow(botProcess.MainWindowHandle, SW_SHOWNOACTIVATE);
+            ShowWindow(MainWindow, SW_SHOWNOACTIVATE);
         }
         public void Hide()
         {
-            if (botProcess == null || botProcess.HasExited) return;
-            ShowWindow(botProcess.MainWindowHandle,SW_HIDE);
+            ShowWindow(MainWindow,SW_HIDE);
         }
         public void Minimize()
         {
-            if (botProcess == null || botProcess.HasExited) return;
-            ShowWindow(botProcess.MainWindowHandle, SW_SHOWMINNOACTIVE);
+            ShowWindow(MainWindow, SW_SHOWMINNOACTIVE);
+        }
+        // Zero when there is no process or it has exited, where MainWindowHandle would throw.
+        IntPtr MainWindow
+        {
+            get { return botProcess == null || botProcess.HasExited ? IntPtr.Zero : botProcess.MainWindowHandle; }
         }
         void Sleep(int ms)
         {
