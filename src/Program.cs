@@ -18,8 +18,6 @@ namespace BotRestarter_1
             string exceptionMsgPathWithFileName = System.IO.Path.Combine(exceptionMsgPath, "errors.txt");
             try
             {
-                byte[] arraybyte = new byte[] { };
-                arraybyte = System.Text.Encoding.ASCII.GetBytes("");
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 var f = new Form1();
@@ -40,10 +38,9 @@ namespace BotRestarter_1
                           ex.StackTrace + Environment.NewLine + Environment.NewLine +
                           ex.InnerException?.Message + Environment.NewLine + Environment.NewLine +
                           ex.InnerException?.StackTrace;
-                        byte[] arraybyte = new byte[] { };
                         // ASCII encoding writes any character outside that range as "?", so
                         // non-English messages lose detail in the file.
-                        arraybyte = System.Text.Encoding.ASCII.GetBytes(content);
+                        byte[] arraybyte = System.Text.Encoding.ASCII.GetBytes(content);
 
                         var tempStreamFile = System.IO.File.Create(exceptionMsgPathWithFileName);
                         tempStreamFile.Write(arraybyte, 0, arraybyte.Length);
@@ -58,8 +55,7 @@ namespace BotRestarter_1
                           ex.StackTrace + Environment.NewLine + Environment.NewLine +
                           ex.InnerException?.Message + Environment.NewLine + Environment.NewLine +
                           ex.InnerException?.StackTrace;
-                        byte[] arraybyte = new byte[] { };
-                        arraybyte = System.Text.Encoding.ASCII.GetBytes(fileExists);
+                        byte[] arraybyte = System.Text.Encoding.ASCII.GetBytes(fileExists);
                         // Append mode positions the stream at the end of the existing file, so
                         // earlier crash entries are kept.
                         using (var steamFile = new System.IO.FileStream(exceptionMsgPathWithFileName, System.IO.FileMode.Append))
