@@ -58,10 +58,10 @@ namespace BotRestarter_1
                         byte[] arraybyte = System.Text.Encoding.ASCII.GetBytes(fileExists);
                         // Append mode positions the stream at the end of the existing file, so
                         // earlier crash entries are kept.
-                        using (var steamFile = new System.IO.FileStream(exceptionMsgPathWithFileName, System.IO.FileMode.Append))
+                        using (var streamFile = new System.IO.FileStream(exceptionMsgPathWithFileName, System.IO.FileMode.Append))
                         {
-                            steamFile.Write(arraybyte, 0, arraybyte.Length);
-                            steamFile.Close();
+                            streamFile.Write(arraybyte, 0, arraybyte.Length);
+                            streamFile.Close();
                         }
                     }
 
