@@ -73,23 +73,23 @@ namespace BotRestarter_1
         }
         public void ShowAll()
         {
-            foreach (Bot checker in bot)
+            foreach (Bot b in bot)
             {
-                checker.Show();
+                b.Show();
             }
         }
         public void HideAll()
         {
-            foreach (Bot checker in bot)
+            foreach (Bot b in bot)
             {
-                checker.Hide();
+                b.Hide();
             }
         }
         public void MinimizeAll()
         {
-            foreach (Bot checker in bot)
+            foreach (Bot b in bot)
             {
-                checker.Minimize();
+                b.Minimize();
             }
         }
         public bool BotHasStopped(int which)
